@@ -122,6 +122,7 @@ namespace QuadraVex
         private void RedrawPuzzles()
         {
             // variables not yet being set at form construction
+            if (leftPuzzle.blocks == null || rightPuzzle.blocks == null) { return; }
             LayoutPuzzles();
             Block.SelectFont();
             Block.ConstructEmptyBlockBitmap();
