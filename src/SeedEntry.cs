@@ -92,8 +92,9 @@ namespace QuadraVex
         {
             try
             {
-                // An empty entry makes the loop in InitializeGameFromSeed run zero times, and no
-                // error is raised here.
+                // An empty entry is refused before it replaces the phrase of the game in progress,
+                // since NextRandomValue needs at least one character.
+                if (txtSeed.Text.Length == 0) { throw new Exception("the seed phrase is empty"); }
                 workingPhrase = txtSeed.Text;
                 InitializeGameFromSeed();
                 okay = true;
@@ -132,14 +133,12 @@ namespace QuadraVex
 
         private void txtSeed_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // AcceptNewSeed already sets okay and closes the form on success. The lines after it
-            // close the form even when it showed an error.
+            // Enter does just what Accept does: AcceptNewSeed sets okay and closes the form on
+            // success, and leaves it open after an error.
             if (e.KeyChar == 13) // 13 is enter key
             {
                 AcceptNewSeed();
                 e.Handled = true;
-                okay = true;
-                this.Close();
                 return;
             }        
         }
