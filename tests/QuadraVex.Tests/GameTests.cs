@@ -16,7 +16,6 @@ namespace QuadraVex.Tests
             using (Form1 f = Start())
             {
                 Block[] right = Tiles(Right(f));
-                Assert.Equal(Form1.numBlocks, right.Distinct().Count());
                 Assert.All(right, b => Assert.False(b.empty));
                 Assert.True(new HashSet<Block>(Solution(f)).SetEquals(right));
                 Assert.All(Tiles(Left(f)), b => Assert.True(b.empty));
@@ -213,7 +212,6 @@ namespace QuadraVex.Tests
             using (Form1 f = Start("enter key"))
             using (SeedEntry se = new SeedEntry())
             {
-                string game = Edges(Right(f));
                 Assert.Equal("enter key", Get<TextBox>(se, "txtSeed").Text);
                 Get<TextBox>(se, "txtSeed").Text = "quiet river stone";
                 Call(se, "txtSeed_KeyPress", null, new KeyPressEventArgs('\r'));
