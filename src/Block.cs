@@ -45,7 +45,7 @@ namespace QuadraVex
         public Block()
         {
             // Every construction rebuilds all ten brushes, so a palette change shows up in any
-            // Block created after it.
+            // Block created after it. The brushes it replaces are disposed.
             CreateBrushesFromColors();
         }
 
@@ -53,6 +53,7 @@ namespace QuadraVex
         {
             for (int i = 0; i < 10; ++i)
             {
+                if (brushes[i] != null) { brushes[i].Dispose(); }
                 brushes[i] = new SolidBrush(colors[i]);
             }
         }
@@ -102,13 +103,15 @@ namespace QuadraVex
             {
                 desiredFontSize = fontSize / 10f;
                 // font always ends up as the last size tried, not necessarily the one that set
-                // fontHeightBest.
+                // fontHeightBest. Each size passed over is disposed.
+                fontBest.Dispose();
                 fontBest = new Font("Arial", desiredFontSize, FontStyle.Bold);
                 if (Math.Abs(fontBest.Height - desiredFontHeight) < Math.Abs(fontHeightBest - desiredFontHeight))
                 {
                     fontHeightBest = fontBest.Height;
                 }
             }
+            if (font != null) { font.Dispose(); }
             font = fontBest;
         }
 
@@ -147,8 +150,8 @@ namespace QuadraVex
 
         public static Brush ForegroundBrush(int colorIndex)
         {
-            // Builds a new brush on every call and never disposes it.
-            return new SolidBrush(FontColor(colorIndex));
+            // The shared system brush of the font colour, so no brush is built per call.
+            return FontColor(colorIndex) == Color.Black ? Brushes.Black : Brushes.White;
         }
 
         public void CreateNewBitmap()
@@ -156,6 +159,7 @@ namespace QuadraVex
             // rect must already be sized. ResizeAllBlocks sets it before it calls this method.
             bitmap = new Bitmap(rect.Width, rect.Height);
             Graphics g = Graphics.FromImage(bitmap);
+            Pen outline = new Pen(Color.Black, 3);
             int useBlockSize = Form1.blockSize;
 
             Point centerPoint = new Point(useBlockSize / 2, useBlockSize / 2);
@@ -192,22 +196,24 @@ namespace QuadraVex
             g.DrawString(bottomColor.ToString(), font, ForegroundBrush(bottomColor), new Point(useBlockSize * 31 / 64 - xDrawingOffset, useBlockSize * 51 / 64 - yDrawingOffset));
 
             // Outline the triangles
-            g.DrawLine(new Pen(Color.Black, 3), bottomLeft, topLeft);
-            g.DrawLine(new Pen(Color.Black, 3), topLeft, topRight);
-            g.DrawLine(new Pen(Color.Black, 3), topRight, bottomRight);
-            g.DrawLine(new Pen(Color.Black, 3), bottomRight, bottomLeft);
+            g.DrawLine(outline, bottomLeft, topLeft);
+            g.DrawLine(outline, topLeft, topRight);
+            g.DrawLine(outline, topRight, bottomRight);
+            g.DrawLine(outline, bottomRight, bottomLeft);
 
-            g.DrawLine(new Pen(Color.Black, 3), topLeft, bottomRight);
-            g.DrawLine(new Pen(Color.Black, 3), topRight, bottomLeft);
+            g.DrawLine(outline, topLeft, bottomRight);
+            g.DrawLine(outline, topRight, bottomLeft);
 
             // Outline the triangles
-            g.DrawLine(new Pen(Color.White, 1), bottomLeft, topLeft);
-            g.DrawLine(new Pen(Color.White, 1), topLeft, topRight);
-            g.DrawLine(new Pen(Color.White, 1), topRight, bottomRight);
-            g.DrawLine(new Pen(Color.White, 1), bottomRight, bottomLeft);
+            g.DrawLine(Pens.White, bottomLeft, topLeft);
+            g.DrawLine(Pens.White, topLeft, topRight);
+            g.DrawLine(Pens.White, topRight, bottomRight);
+            g.DrawLine(Pens.White, bottomRight, bottomLeft);
 
-            g.DrawLine(new Pen(Color.White, 1), topLeft, bottomRight);
-            g.DrawLine(new Pen(Color.White, 1), topRight, bottomLeft);
+            g.DrawLine(Pens.White, topLeft, bottomRight);
+            g.DrawLine(Pens.White, topRight, bottomLeft);
+            outline.Dispose();
+            g.Dispose();
 
             return;
         }

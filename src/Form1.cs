@@ -136,6 +136,7 @@ namespace QuadraVex
             // draw the blocks
             leftPuzzle.Display(g);
             rightPuzzle.Display(g);
+            g.Dispose();
         }
 
         /// <summary>
@@ -447,7 +448,7 @@ namespace QuadraVex
             Graphics g = Graphics.FromHwnd(pnlMain.Handle);
             // Clip covers both puzzles and the gap between them, so a dragged block is never drawn
             // over the border.
-            g.Clip = new Region(new Rectangle(BORDER, BORDER, puzzleWidth * 2 + BORDER, puzzleWidth));
+            g.SetClip(new Rectangle(BORDER, BORDER, puzzleWidth * 2 + BORDER, puzzleWidth));
             return g;
         }
 
@@ -477,6 +478,7 @@ namespace QuadraVex
                     lastMouseRect = selectedBlock.rect;
                     selectedBlock.Display(g);
                 }
+                g.Dispose();
             }
         }
 
@@ -507,6 +509,7 @@ namespace QuadraVex
                     lastMousePosn = e.Location;
                     lastMouseRect = selectedBlock.rect;
             }
+            g.Dispose();
         }
 
         /// <summary>
@@ -534,6 +537,7 @@ namespace QuadraVex
                 leftPuzzle.MouseMoved(nextMouseRect, selectedBlock.rect, g);
                 rightPuzzle.MouseMoved(nextMouseRect, selectedBlock.rect, g);
                 selectedBlock.Display(g);
+                g.Dispose();
 
                 selectedBlock = null;
 
@@ -562,6 +566,7 @@ namespace QuadraVex
                 g.ExcludeClip(selectedBlock.rect);
                 g.FillRectangle(Brushes.DarkGreen, areaBetweenPuzzles);
                 g.Clip = saveOldClip;
+                saveOldClip.Dispose();
             }
             // Kept so the gap is repainted once more after the block leaves it.
             previouslyIntersected = isNowIntersecting;
@@ -655,6 +660,7 @@ namespace QuadraVex
             {
                 SeedEntry se = new SeedEntry();
                 se.ShowDialog();
+                se.Dispose();
                 // okay is set by the dialog; only then does the entered seed start a new game.
                 if (SeedEntry.okay)
                 {
@@ -715,6 +721,7 @@ namespace QuadraVex
         {
             ColorSelector cs = new ColorSelector();
             cs.ShowDialog();
+            cs.Dispose();
             string colorString = "";
             for (int n = 0; n < NUM_COLORS; n++)
             {

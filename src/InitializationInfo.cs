@@ -20,6 +20,7 @@ namespace QuadraVex
                 // Returns null when the key is missing or the value is not a string, because the
                 // exception is swallowed.
                 s = (string)key.GetValue(keyName);
+                key.Close();
             }
             catch
             {

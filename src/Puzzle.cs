@@ -296,7 +296,7 @@ namespace QuadraVex
                 // The tile has fully left this block, so only the uncovered part is repainted.
                 if (newIntersection.Height == 0)
                 {
-                    g.Clip = new System.Drawing.Region(oldIntersection);
+                    g.SetClip(oldIntersection);
                     block.Display(g);
                 }
                 else
@@ -310,7 +310,7 @@ namespace QuadraVex
                             // The +1 widens the strip by one pixel so no seam of the dragged image
                             // is left behind.
                             bounds.Width = (newIntersection.X - oldIntersection.X) + 1;
-                            g.Clip = new System.Drawing.Region(bounds);
+                            g.SetClip(bounds);
                             block.Display(g);
                         }
                         else if (newIntersection.X + newIntersection.Width < oldIntersection.X + oldIntersection.Width)
@@ -318,7 +318,7 @@ namespace QuadraVex
                             Rectangle bounds = oldIntersection;
                             bounds.X = newIntersection.X + newIntersection.Width;
                             bounds.Width = (oldIntersection.X + oldIntersection.Width) - (newIntersection.X + newIntersection.Width) + 1;
-                            g.Clip = new System.Drawing.Region(bounds);
+                            g.SetClip(bounds);
                             block.Display(g);
                         }
 
@@ -327,7 +327,7 @@ namespace QuadraVex
                         {
                             Rectangle bounds = oldIntersection;
                             bounds.Height = (newIntersection.Y - oldIntersection.Y) + 1;
-                            g.Clip = new System.Drawing.Region(bounds);
+                            g.SetClip(bounds);
                             block.Display(g);
                         }
                         else if (newIntersection.Y + newIntersection.Height < oldIntersection.Y + oldIntersection.Height)
@@ -335,13 +335,14 @@ namespace QuadraVex
                             Rectangle bounds = oldIntersection;
                             bounds.Y = newIntersection.Y + newIntersection.Height;
                             bounds.Height = (oldIntersection.Y + oldIntersection.Height) - (newIntersection.Y + newIntersection.Height) + 1;
-                            g.Clip = new System.Drawing.Region(bounds);
+                            g.SetClip(bounds);
                             block.Display(g);
                         }
                     }
                 }
                 
                 g.Clip = oldRegion;
+                oldRegion.Dispose();
             }
               
             return;
