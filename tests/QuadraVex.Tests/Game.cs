@@ -44,6 +44,18 @@ namespace QuadraVex.Tests
             return f;
         }
 
+        /// <summary>Closes each message box shown while the timer runs, as its OK button does.</summary>
+        public static Timer AnswerMessageBoxes()
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(o => !(o is Form1 || o is SeedEntry)).ToArray()) { box.Close(); }
+            };
+            t.Start();
+            return t;
+        }
+
         public static Puzzle Left(Form1 f) { return Get<Puzzle>(f, "leftPuzzle"); }
         public static Puzzle Right(Form1 f) { return Get<Puzzle>(f, "rightPuzzle"); }
         public static Block[] Tiles(Puzzle p) { return p.blocks.Cast<Block>().ToArray(); }

@@ -222,10 +222,17 @@ namespace QuadraVex.Tests
         }
 
         [Fact]
-        public void SeedCancelKeepsThePhraseAndAutoSelectPicksDictionaryWords()
+        public void SeedCancelOrEmptyEntryKeepsThePhraseAndAutoSelectPicksDictionaryWords()
         {
             using (Form1 f = Start("kept phrase"))
             {
+                using (SeedEntry se = new SeedEntry())
+                using (AnswerMessageBoxes())
+                {
+                    Get<TextBox>(se, "txtSeed").Text = "";
+                    Click(se, "btnOkay_Click");
+                    Assert.False(SeedEntry.okay);
+                }
                 using (SeedEntry se = new SeedEntry())
                 {
                     Get<TextBox>(se, "txtSeed").Text = "dropped phrase";
