@@ -18,9 +18,9 @@ namespace QuadraVex
         public static Color[] colors = { Color.FromArgb(255, 0, 0, 0), Color.FromArgb(255, 128, 255, 130), Color.FromArgb(255, 255, 0, 0), Color.FromArgb(255, 166, 166, 255), Color.FromArgb(255, 255, 255, 0),
                               Color.FromArgb(255, 0, 240, 0), Color.FromArgb(255, 0, 0, 255), Color.FromArgb(255, 0, 128,   0), Color.FromArgb(255, 128, 128, 128), Color.FromArgb(255, 255, 255, 255) };
         /// <summary>
-        /// Holds one brush per entry of colors, so the two arrays must both stay at length 10.
+        /// Holds one brush per entry of colors, so the two arrays must both stay Form1.NUM_COLORS long.
         /// </summary>
-        public static Brush[] brushes = new Brush[10];
+        public static Brush[] brushes = new Brush[Form1.NUM_COLORS];
 
         private static Bitmap emptyBlockBitmap;
         public static Font font;
@@ -51,7 +51,7 @@ namespace QuadraVex
 
         public static void CreateBrushesFromColors()
         {
-            for (int i = 0; i < 10; ++i)
+            for (int i = 0; i < Form1.NUM_COLORS; ++i)
             {
                 if (brushes[i] != null) { brushes[i].Dispose(); }
                 brushes[i] = new SolidBrush(colors[i]);

@@ -22,7 +22,7 @@ namespace QuadraVex
         public ColorSelector()
         {
             InitializeComponent();
-            for (int i = 0; i < 10; ++i)
+            for (int i = 0; i < Form1.NUM_COLORS; ++i)
             {
                 // The size is set on every pass, so the designer's ClientSize is overridden.
                 Size = new Size(540,260);

@@ -135,7 +135,7 @@ namespace QuadraVex
         {
             // Enter does just what Accept does: AcceptNewSeed sets okay and closes the form on
             // success, and leaves it open after an error.
-            if (e.KeyChar == 13) // 13 is enter key
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 AcceptNewSeed();
                 e.Handled = true;
