@@ -57,8 +57,7 @@ namespace QuadraVex
             colorDialog.FullOpen = true;
             colorDialog.Color = Block.colors[index];
 
-            DialogResult dr = colorDialog.ShowDialog();
-            if (dr == DialogResult.OK)
+            if (colorDialog.ShowDialog() == DialogResult.OK)
             {
                 // This writes into the shared Block.colors. Block.brushes is not rebuilt here, so
                 // existing tile bitmaps keep their old colours until the brushes and bitmaps are

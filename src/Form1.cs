@@ -81,10 +81,9 @@ namespace QuadraVex
         {
             // measure size based on largest permitted square within the panel
             int hBlockSize, wBlockSize;
-            Size panelSize = pnlMain.Size;
             // Example: a 498-pixel panel height with size 3 gives (498 - 80) / 3 = 139 pixels per
             // block.
-            hBlockSize = (panelSize.Height - BORDER * 2) / puzzleSize;  // account for BORDER around puzzle
+            hBlockSize = (pnlMain.Size.Height - BORDER * 2) / puzzleSize;  // account for BORDER around puzzle
             // Example: a 953-pixel panel width with size 3 gives (953 - 120) / 3 / 2 = 138, so
             // width limits here and blockSize becomes 138.
             wBlockSize = (pnlMain.Size.Width - BORDER * 3) / puzzleSize / 2;  // allows for wide center space

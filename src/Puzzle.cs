@@ -26,8 +26,7 @@ namespace QuadraVex
             {
                 for (int col = 0; col < Form1.puzzleSize; ++col)
                 {
-                    Block block = blocks[row, col];
-                    block.Display(g);
+                    blocks[row, col].Display(g);
                 }
             }
         }

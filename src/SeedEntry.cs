@@ -20,7 +20,7 @@ namespace QuadraVex
             char[] separators = new char[] { '\r', '\n' };
             // Must run before PickSeedPhrase, which indexes dictionary. Blank lines are dropped,
             // so every entry is a non-empty word.
-            dictionary = Resources.DictionarySmall.Split((char[])separators, StringSplitOptions.RemoveEmptyEntries);
+            dictionary = Resources.DictionarySmall.Split(separators, StringSplitOptions.RemoveEmptyEntries);
         }
 
         // Generates a pseudo-random string that is 2 or 3 words long.
@@ -62,7 +62,7 @@ namespace QuadraVex
             seed = 2033657877;
             for(int ch=0; ch < workingPhrase.Length; ++ch)
             {
-                rnd = new Random(seed + (int)workingPhrase[ch]);
+                rnd = new Random(seed + workingPhrase[ch]);
                 seed = rnd.Next();
             }
             // Resetting the index makes NextRandomValue replay the same sequence for a given
@@ -78,7 +78,7 @@ namespace QuadraVex
         public static int NextRandomValue(int upperBound)
         {
             // Keep cycling through the phrase to generate different numbers        
-            rnd = new Random(seed + (int)workingPhrase[nextCharIndex++]);
+            rnd = new Random(seed + workingPhrase[nextCharIndex++]);
             seed = rnd.Next();
             if (nextCharIndex >= workingPhrase.Length)
             {
@@ -127,8 +127,7 @@ namespace QuadraVex
 
         private void btnAutoSelect_Click(object sender, EventArgs e)
         {
-            string s = PickSeedPhrase();
-            txtSeed.Text = s;
+            txtSeed.Text = PickSeedPhrase();
         }
 
         private void txtSeed_KeyPress(object sender, KeyPressEventArgs e)
