@@ -37,7 +37,7 @@ namespace QuadraVex
             this.tsmiSize4 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSize5 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSize6 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsimSize7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSize7 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiHint = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiPause = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiElapsedTime = new System.Windows.Forms.ToolStripMenuItem();
@@ -86,7 +86,7 @@ namespace QuadraVex
             this.tsmiSize4,
             this.tsmiSize5,
             this.tsmiSize6,
-            this.tsimSize7});
+            this.tsmiSize7});
             this.tsmiSize.Name = "tsmiSize";
             this.tsmiSize.Size = new System.Drawing.Size(43, 20);
             this.tsmiSize.Text = "SIZE";
@@ -126,12 +126,12 @@ namespace QuadraVex
             this.tsmiSize6.Text = "6x6";
             this.tsmiSize6.Click += new System.EventHandler(this.tsmiSize6_Click);
             // 
-            // tsimSize7
+            // tsmiSize7
             // 
-            this.tsimSize7.Name = "tsimSize7";
-            this.tsimSize7.Size = new System.Drawing.Size(95, 22);
-            this.tsimSize7.Text = "7x7";
-            this.tsimSize7.Click += new System.EventHandler(this.tsimSize7_Click);
+            this.tsmiSize7.Name = "tsmiSize7";
+            this.tsmiSize7.Size = new System.Drawing.Size(95, 22);
+            this.tsmiSize7.Text = "7x7";
+            this.tsmiSize7.Click += new System.EventHandler(this.tsmiSize7_Click);
             // 
             // tsmiHint
             // 
@@ -230,7 +230,7 @@ namespace QuadraVex
         private System.Windows.Forms.ToolStripMenuItem tsmiSize4;
         private System.Windows.Forms.ToolStripMenuItem tsmiSize5;
         private System.Windows.Forms.ToolStripMenuItem tsmiSize6;
-        private System.Windows.Forms.ToolStripMenuItem tsimSize7;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSize7;
         private System.Windows.Forms.ToolStripMenuItem tsmiHint;
         private System.Windows.Forms.ToolStripMenuItem tsmiPause;
         private System.Windows.Forms.ToolStripMenuItem tsmiElapsedTime;

@@ -424,7 +424,7 @@ namespace QuadraVex
         /// <summary>
         /// 7x7 puzzle size selected
         /// </summary>
-        private void tsimSize7_Click(object sender, EventArgs e)
+        private void tsmiSize7_Click(object sender, EventArgs e)
         {
             if (!paused)
             {
