@@ -6,7 +6,7 @@ namespace QuadraVex
 {
     public partial class Form1 : Form
     {
-        public const int MINHEIGHT = 20;  // minimum puzzle size
+        public const int MINHEIGHT = 20;  // minimum block size in pixels
         public const int BORDER = 40;     // pixel width of area around puzzle
         public const int NUM_COLORS = 10; // number of different colored edges
 
